@@ -424,6 +424,7 @@ namespace PriraVik
                 string valor = row.Cells["KB"].Value.ToString();
                 valor = System.Text.RegularExpressions.Regex.Replace(valor, @"-[0-9]{8}\\", "-" + frmVersao.Versao.Trim() + @"\");
                 row.Cells["KB"].Value = valor;
+                _KnowledgeBases[row.Index] = valor;
             }
         }
         #endregion
