@@ -236,7 +236,7 @@ namespace PriraVik
 
             foreach (XmlElement obj in xmlToRead.GetElementsByTagName("Object"))
             {
-                string strDefaultOutput = obj.GetElementsByTagName("DefaultOutput")[0].Attributes["type"].Value.ToString();
+                string strDefaultOutput = obj.GetElementsByTagName("DefaultOutput")[0].Attributes["type"].Value;
 
                 XmlObject newObj = new XmlObject(obj.GetAttribute("type"), strDefaultOutput, obj.GetAttribute("name"));
                 _Objects.Add(newObj);
@@ -344,8 +344,8 @@ namespace PriraVik
             foreach (XmlQuery obj in _Queries)
             {
                 XmlElement node = obj.GetNode();
-                XmlNode nodeToImport = xmlToLoad.DocumentElement.OwnerDocument.ImportNode(node, true);
-                nodeToImport.Attributes["id"].Value = obj.ID.ToString().Trim();
+                XmlNode nodeToImport = xmlToLoad.ImportNode(node, true);
+                nodeToImport.Attributes["id"].Value = obj.ID.ToString();
                 xmlToLoad.DocumentElement.AppendChild(nodeToImport);
             }
 
