@@ -249,13 +249,13 @@ namespace PriraVik
             XmlDocument xmlToRead = new XmlDocument();
             xmlToRead.Load(XmlPath);
 
-            foreach (XmlElement obj in xmlToRead.GetElementsByTagName("Query"))
+            foreach (XmlElement query in xmlToRead.GetElementsByTagName("Query"))
             {
-                XmlQuery newObj = new XmlQuery();
-                newObj.QueryName = obj.GetAttribute("name");
-                newObj.ID = SearchID(obj.GetAttribute("name"));
-                newObj.SetNode(obj, ref xmlToRead);
-                _Queries.Add(newObj);
+                XmlQuery newQuery = new XmlQuery();
+                newQuery.QueryName = query.GetAttribute("name");
+                newQuery.ID = SearchID(query.GetAttribute("name"));
+                newQuery.SetNode(query, ref xmlToRead);
+                _Queries.Add(newQuery);
             }
         }
 
@@ -341,11 +341,11 @@ namespace PriraVik
             XmlDocument xmlToLoad = new XmlDocument();
             LoadQueryDefaults(ref xmlToLoad);
 
-            foreach (XmlQuery obj in _Queries)
+            foreach (XmlQuery query in _Queries)
             {
-                XmlElement node = obj.GetNode();
+                XmlElement node = query.GetNode();
                 XmlNode nodeToImport = xmlToLoad.ImportNode(node, true);
-                nodeToImport.Attributes["id"].Value = obj.ID.ToString();
+                nodeToImport.Attributes["id"].Value = query.ID.ToString();
                 xmlToLoad.DocumentElement.AppendChild(nodeToImport);
             }
 
